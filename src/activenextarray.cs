@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class activenextarray : MonoBehaviour
+{
+	public GameObject NextCoinarray;
+
+
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+
+	void OnTriggerEnter (Collider other)
+	{
+		if (other.tag == "Player") {
+			// Only a collider tagged Player turns on the next coin array.
+			NextCoinarray.SetActive (true);
+			this.gameObject.SetActive (true);
+
+		}
+
+		
+	}
+}

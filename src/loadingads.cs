@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class loadingads : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Start ()
+	{
+		// ADSUNLOCK reads as 0 when it has never been saved.
+		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
+
+			
+			
+		}
+
+		
+	}
+
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+}
