@@ -23,6 +23,14 @@ public class LevelSelectionManager : MonoBehaviour
         SceneManager.LoadScene("Scene");
     }
    
+    //Level buttons on level selection
+    public void SelectLevel(int i)
+    {
+        mainmenumanager.levelnum = i;
+        loadingImage.SetActive(true);
+        StartCoroutine(LoadScene());
+    }
+
     //Back button on level selection
     public void Back()
     {

@@ -65,7 +65,8 @@ public class Lockmanager : MonoBehaviour
    
     public void mskip()
     {
-        
+        if (!AdvertisingSystem.ShowRewardVideo(AdManager_rewardedVideoEventHandler))
+            StartCoroutine(novedio());
     }
 
     public void skip(int U)

@@ -34,7 +34,7 @@ public class selectcharachter : MonoBehaviour
 		} else if (girl.activeSelf) {
 			// The girl-to-jasper switch shows Select only with at least 1000 coins; coins are not
 			// spent here.
-			if (PlayerPrefs.GetInt ("coin") >= 1000) {
+			if (PlayerPrefs.GetInt ("coins") >= 1000) {
 				unlocktext.SetActive (false);
 				select.SetActive (true);
 			} else {
@@ -56,7 +56,7 @@ public class selectcharachter : MonoBehaviour
 			jasper.SetActive (false);
 			girl.SetActive (true);
 		} else if (girl.activeSelf) {
-			if (PlayerPrefs.GetInt ("coin") >= 1000) {
+			if (PlayerPrefs.GetInt ("coins") >= 1000) {
 				unlocktext.SetActive (false);
 				select.SetActive (true);
 			} else {

@@ -25,7 +25,7 @@ public class showmissionbanner : MonoBehaviour
 			Invoke ("ShowReward", 2f);
 		}
 
-		if (ManageMissionSets1.mission == 1) {
+		if (ManageMissionSets.mission == 1) {
 			Mission.SetActive (true);
 			ManageMissionSets.mission = 0;
 			Invoke ("ShowReward", 2f);
