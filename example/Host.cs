@@ -2,25 +2,29 @@
 // an object into OnTriggerEnter on both, and waiting into frames, and tells what changed.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public static class Host
 {
 	static Dictionary<GameObject, bool> shown = new Dictionary<GameObject, bool> ();
 	static Dictionary<string, int> prefs = new Dictionary<string, int> ();
+	static Dictionary<(GameObject, string), string> state = new Dictionary<(GameObject, string), string> ();
 
 	/// <summary>
-	/// Loads scene 0 and runs its first frame; each scene is built in the first sceneLoaded
-	/// handler, before the scripts' own.
+	/// Loads that scene, scene 0 if none, and runs its first frame; each scene is built in the
+	/// first sceneLoaded handler, before the scripts' own.
 	/// </summary>
-	public static void Launch ()
+	public static void Launch (int scene = 0)
 	{
 		Engine.Scenes = Scenes.Names;
+		prefs = new Dictionary<string, int> (PlayerPrefs.All);
 		SceneManager.sceneLoaded += Loaded;
-		Application.LoadLevel (0);
+		Application.LoadLevel (scene);
 		Engine.Frame ();
 	}
 
@@ -30,6 +34,9 @@ public static class Host
 		Scenes.Build (scene.name);
 		foreach (var o in Engine.Objects) {
 			shown.TryAdd (o, o.activeSelf);
+		}
+		foreach (var pair in State ()) {
+			state.TryAdd (pair.Key, pair.Value);
 		}
 	}
 
@@ -69,7 +76,8 @@ public static class Host
 	}
 
 	/// <summary>
-	/// The objects turned on or off and the PlayerPrefs changed since the last call.
+	/// The objects turned on or off, what else the screen shows and the PlayerPrefs changed since
+	/// the last call.
 	/// </summary>
 	public static List<string> Changes ()
 	{
@@ -79,6 +87,13 @@ public static class Host
 				lines.Add (o.name + (o.activeSelf ? ": on" : ": off"));
 			}
 		}
+		var now = State ();
+		foreach (var pair in now) {
+			if (state.TryGetValue (pair.Key, out string was) && was != pair.Value) {
+				lines.Add (pair.Key.Item2 + pair.Value);
+			}
+		}
+		state = now;
 		foreach (var pref in PlayerPrefs.All) {
 			if (!prefs.TryGetValue (pref.Key, out int value) || value != pref.Value) {
 				lines.Add ("prefs: " + pref.Key + " = " + pref.Value);
@@ -87,5 +102,38 @@ public static class Host
 		shown = Engine.Objects.ToDictionary (o => o, o => o.activeSelf);
 		prefs = new Dictionary<string, int> (PlayerPrefs.All);
 		return lines;
+	}
+
+	/// <summary>
+	/// What the screen shows beside the objects turned on or off: each line's start, by object,
+	/// with its value.
+	/// </summary>
+	static Dictionary<(GameObject, string), string> State ()
+	{
+		var state = new Dictionary<(GameObject, string), string> {
+			{ (null, "skybox = "), RenderSettings.skybox?.name },
+			{ (null, "time scale = "), Number (Time.timeScale) },
+			{ (null, "volume = "), Number (AudioListener.volume) }
+		};
+		foreach (var o in Engine.Objects) {
+			var at = o.transform.position;
+			state [(o, o.name + ": at ")] = Number (at.x) + ", " + Number (at.y) + ", " + Number (at.z);
+			if (o.GetComponent<Text> () is Text text) {
+				state [(o, o.name + ": text = ")] = text.text;
+			}
+			if (o.GetComponent<Image> () is Image image) {
+				state [(o, o.name + ": sprite = ")] = image.sprite?.name;
+			}
+			if (o.GetComponent<SplineWalker> () is SplineWalker walker) {
+				state [(o, o.name + ": speed = ")] = Number (walker.Speed);
+			}
+		}
+		return state;
+	}
+
+	static string Number (float value)
+	{
+		// Adding 0 turns a rounded -0 into 0.
+		return (Math.Round (value, 3) + 0.0).ToString (CultureInfo.InvariantCulture);
 	}
 }
