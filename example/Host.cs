@@ -110,25 +110,25 @@ public static class Host
 	/// </summary>
 	static Dictionary<(GameObject, string), string> State ()
 	{
-		var state = new Dictionary<(GameObject, string), string> {
+		var values = new Dictionary<(GameObject, string), string> {
 			{ (null, "skybox = "), RenderSettings.skybox?.name },
 			{ (null, "time scale = "), Number (Time.timeScale) },
 			{ (null, "volume = "), Number (AudioListener.volume) }
 		};
 		foreach (var o in Engine.Objects) {
 			var at = o.transform.position;
-			state [(o, o.name + ": at ")] = Number (at.x) + ", " + Number (at.y) + ", " + Number (at.z);
+			values [(o, o.name + ": at ")] = Number (at.x) + ", " + Number (at.y) + ", " + Number (at.z);
 			if (o.GetComponent<Text> () is Text text) {
-				state [(o, o.name + ": text = ")] = text.text;
+				values [(o, o.name + ": text = ")] = text.text;
 			}
 			if (o.GetComponent<Image> () is Image image) {
-				state [(o, o.name + ": sprite = ")] = image.sprite?.name;
+				values [(o, o.name + ": sprite = ")] = image.sprite?.name;
 			}
 			if (o.GetComponent<SplineWalker> () is SplineWalker walker) {
-				state [(o, o.name + ": speed = ")] = Number (walker.Speed);
+				values [(o, o.name + ": speed = ")] = Number (walker.Speed);
 			}
 		}
-		return state;
+		return values;
 	}
 
 	static string Number (float value)

@@ -14,7 +14,6 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public string name { get; internal set; }
-		public int buildIndex { get; internal set; }
 	}
 
 	public static class SceneManager
@@ -48,7 +47,7 @@ namespace UnityEngine.SceneManagement
 					Object.Destroy (o);
 				}
 			}
-			active = new Scene { name = Engine.Scenes [buildIndex], buildIndex = buildIndex };
+			active = new Scene { name = Engine.Scenes [buildIndex] };
 			for (int i = 0; i < handlers.Count; i++) {
 				handlers [i] (active, LoadSceneMode.Single);
 			}

@@ -352,11 +352,8 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public Vector3 angularVelocity;
-
 		public void AddTorque (Vector3 torque)
 		{
-			angularVelocity += torque * Time.deltaTime;
 		}
 	}
 
@@ -367,11 +364,8 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public bool isPlaying { get; private set; }
-
 		public void Play ()
 		{
-			isPlaying = true;
 		}
 	}
 
