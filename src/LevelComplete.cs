@@ -47,9 +47,10 @@ public class LevelComplete : MonoBehaviour
                 // Turns off both control modes so the player cannot steer during the ending.
                 choosecontrol.touch = false;
                 choosecontrol.tilt = false;
-                // Saves the finished level number. Lockmanager unlocks buttons 1 through this
-                // value.
-                PlayerPrefs.SetInt("unlockstatus", mainmenumanager.levelnum);//Level unlock when player reaches ends.
+                // Saves the finished level number unless a later level is already unlocked.
+                // Lockmanager unlocks buttons 1 through this value.
+                if (PlayerPrefs.GetInt("unlockstatus") < mainmenumanager.levelnum)
+                    PlayerPrefs.SetInt("unlockstatus", mainmenumanager.levelnum);//Level unlock when player reaches ends.
                 anim = player.GetComponent<Animator>();
                 anim.SetBool("fall", true);//Player falls down while he finishes the level
                 move = true;

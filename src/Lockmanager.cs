@@ -89,6 +89,7 @@ public class Lockmanager : MonoBehaviour
                 for (int i = 1; i <= PlayerPrefs.GetInt("unlockstatus"); i++)
 
                 {
+                    buttons[i].interactable = true;
                     locks[i].SetActive(false);
                     skips[i].SetActive(false);
                     // Shows the skip for the following level, so skips needs unlockstatus + 2

@@ -77,7 +77,7 @@ public class Magnet : MonoBehaviour {
                     // Only coins within 1 unit of the hand are pulled, moving 4 units per second.
                     if (dist < 1)
                     {
-                        cure.gameObject.transform.Translate((handmagnet.transform.position - cure.transform.position).normalized * 4 * Time.deltaTime);
+                        cure.gameObject.transform.Translate((handmagnet.transform.position - cure.transform.position).normalized * 4 * Time.deltaTime, Space.World);
                     }
                     
                 }

@@ -20,9 +20,9 @@ public class activenextarray : MonoBehaviour
 	void OnTriggerEnter (Collider other)
 	{
 		if (other.tag == "Player") {
-			// Only a collider tagged Player turns on the next coin array.
+			// Only a collider tagged Player turns on the next coin array, then this trigger off.
 			NextCoinarray.SetActive (true);
-			this.gameObject.SetActive (true);
+			this.gameObject.SetActive (false);
 
 		}
 

@@ -34,8 +34,9 @@ public class heart : MonoBehaviour
 			} else {
 				
 			} 
-			// Drops by one on every pickup, whatever its value.
-			Barrier.hurt--;
+			// Drops by one on every pickup while hurt, never below 0.
+			if (Barrier.hurt > 0)
+				Barrier.hurt--;
 
 			heartaudio.Play();
 			heartparticle.SetActive(true);

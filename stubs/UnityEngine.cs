@@ -276,10 +276,19 @@ namespace UnityEngine
 			get { return new Vector3 (0, 0, 1); }
 		}
 
-		public void Translate (Vector3 translation)
+		/// <summary>
+		/// Keeps no rotation, so a move in the object's own space goes the same way as in the world's.
+		/// </summary>
+		public void Translate (Vector3 translation, Space relativeTo = Space.Self)
 		{
 			position += translation;
 		}
+	}
+
+	public enum Space
+	{
+		World,
+		Self
 	}
 
 	public struct Vector3

@@ -108,6 +108,12 @@ public class LevelTests : Play
 		Assert.False (Shown ("LevelCompletePanel"));
 		Host.Wait (0.1f);
 		Assert.True (Shown ("LevelCompletePanel"));
+
+		PlayerPrefs.SetInt ("unlockstatus", 5);
+		Relaunch ();
+		StartLevel (2);
+		Host.Hit ("End");
+		Assert.Equal (5, Pref ("unlockstatus"));
 	}
 
 	[Fact]

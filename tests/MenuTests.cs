@@ -85,6 +85,7 @@ public class MenuTests : Play
 		Assert.Equal (2, Pref ("unlockstatus"));
 		Host.Click ("Lockmanager", "skip", 3);
 		Assert.Equal (3, Pref ("unlockstatus"));
+		Assert.True (Get<Lockmanager> ().buttons [3].interactable);
 		Assert.False (Shown ("Lockmanager.locks[3]"));
 		Assert.True (Shown ("Lockmanager.skips[4]"));
 

@@ -86,7 +86,7 @@ public class RuleTests : Play
 		for (int i = 0; i < hearts.Length; i++) {
 			Assert.Equal (i == hurt - 1, hearts [i].activeSelf);
 		}
-		Assert.Equal (hurt - 1, Barrier.hurt);
+		Assert.Equal (Math.Max (hurt - 1, 0), Barrier.hurt);
 	}
 
 	[Theory]
