@@ -19,8 +19,8 @@ namespace UnityEngine
 
                 if (PlayerPrefs.HasKey("Language"))
                 {
-                    // A stored 1 maps to enum value 1 and any other stored value maps to 0.
-                    mLanguage = (Language)(PlayerPrefs.GetInt("Language") == 1 ? 1 : 0);
+                    // A stored 1 means English and any other stored value Chinese.
+                    mLanguage = PlayerPrefs.GetInt("Language") == 1 ? Language.English : Language.Chinese;
                 }
                 else
                 {
