@@ -67,17 +67,17 @@ public class Magnet : MonoBehaviour {
                 time = 0;
                 magneteffect.SetActive(false);
             }
-            foreach (GameObject cure in COINS)
+            foreach (GameObject coin in COINS)
             {
                 handmagnet = GameObject.FindGameObjectWithTag("hand");
                 if (handmagnet != null)
                 {
-                    float dist = Vector3.Distance(handmagnet.transform.position, cure.transform.position);
+                    float dist = Vector3.Distance(handmagnet.transform.position, coin.transform.position);
 
                     // Only coins within 1 unit of the hand are pulled, moving 4 units per second.
                     if (dist < 1)
                     {
-                        cure.gameObject.transform.Translate((handmagnet.transform.position - cure.transform.position).normalized * 4 * Time.deltaTime, Space.World);
+                        coin.gameObject.transform.Translate((handmagnet.transform.position - coin.transform.position).normalized * 4 * Time.deltaTime, Space.World);
                     }
                     
                 }
